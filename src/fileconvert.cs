@@ -459,7 +459,7 @@ namespace telv4
             {
                 // The template is edited in Notepad. button3_Click rereads the template file every
                 // time it runs.
-                System.Diagnostics.Process.Start("notepad.exe", Program.appfolder + "\\template\\convertmobile\\" + listBox1.SelectedItem.ToString());
+                System.Diagnostics.Process.Start("notepad.exe", "\"" + Program.appfolder + "\\template\\convertmobile\\" + listBox1.SelectedItem.ToString() + "\"");
                 System.Windows.Forms.MessageBox.Show("退出此功能模块再次打开时生效");
             }
             catch

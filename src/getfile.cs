@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -172,6 +173,44 @@ namespace telv4
             return code;
         }
 
+
+        #region 批量输出
+        /// <summary>
+        /// Writes each (file name, text) pair into one new folder, Program.outputpath\strbutton\time,
+        /// and lists the files written in Program.outputfilename.
+        /// </summary>
+        public void writeoutputfiles(string strbutton, IEnumerable<KeyValuePair<string, string>> outputfiles)
+        {
+            string outputpath = Program.outputpath + "\\" + strbutton + "\\" + gettimenow();
+            new getfolder().createfolder(outputpath);
+            StringBuilder outlist = new StringBuilder();
+            foreach (KeyValuePair<string, string> each in outputfiles)
+            {
+                writetextfile(outputpath + "\\" + each.Key, Program.outputcodestyle, each.Value);
+                outlist.Append(outputpath + "\\" + each.Key + "\r\n");
+            }
+            Program.outputfilename = removetailreturn(outlist.ToString());
+            Program.doflag = true;
+        }
+        /// <summary>
+        /// Converts the text of each input file; each result keeps its input's file name.
+        /// </summary>
+        public void convertinputfiles(string strbutton, Func<string, string> convert)
+        {
+            writeoutputfiles(strbutton, System.Text.RegularExpressions.Regex.Split(Program.inputlist, "\r\n")
+                .Select(each => new KeyValuePair<string, string>(Path.GetFileName(each), convert(readtextfile(each)))));
+        }
+        /// <summary>
+        /// Reads a table of one entry a line, key and value separated by blanks (城市名 区号, 号段 区号).
+        /// </summary>
+        public Dictionary<string, string> readtable(string filename)
+        {
+            Dictionary<string, string> table = new Dictionary<string, string>();
+            foreach (System.Text.RegularExpressions.Match each in System.Text.RegularExpressions.Regex.Matches(readtextfile(filename), @"^(\S+)[ \t]+(\S+)", System.Text.RegularExpressions.RegexOptions.Multiline))
+                table[each.Groups[1].Value] = each.Groups[2].Value;
+            return table;
+        }
+        #endregion
 
         #region validation
         public bool IsValidateFileName(string filename)

@@ -357,7 +357,7 @@ namespace telv4
         {
             try
             {
-                System.Diagnostics.Process.Start("notepad.exe", Program.appfolder + "\\common\\号码提取配置.txt");
+                System.Diagnostics.Process.Start("notepad.exe", "\"" + Program.appfolder + "\\common\\号码提取配置.txt" + "\"");
             }
             catch
             {

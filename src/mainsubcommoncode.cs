@@ -52,9 +52,7 @@ namespace telv4
                         int j = 0;
                         for (int i = 0; i < n; i++)
                         {
-                            // The upper bound of Next is exclusive, so the last index is never
-                            // picked as a swap target.
-                            j = r.Next(0, n - 1);
+                            j = r.Next(0, n);
                             num = eachtxt[i];
                             eachtxt[i] = eachtxt[j];
                             eachtxt[j] = num;
