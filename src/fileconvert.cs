@@ -32,9 +32,10 @@ namespace telv4
             // myIncrease is only assigned here, on the UI thread, once the queued ShowProcessBar
             // call runs. The worker reads it on each Invoke.
             myIncrease = new IncreaseHandle(myFileProcessBar.Increase);
-            // ShowDialog blocks this UI callback until the progress form closes. The reference is
-            // then cleared.
+            // ShowDialog blocks this UI callback until the progress form closes. The form is then
+            // disposed, as a closed modal form is not, and the reference cleared.
             myFileProcessBar.ShowDialog();
+            myFileProcessBar.Dispose();
             myFileProcessBar = null;
         }
 
@@ -82,13 +83,15 @@ namespace telv4
             foreach (string eachfile in filelist)
             {
                 filenum++;
-                // The short pause also gives the queued ShowProcessBar time to set myIncrease
-                // before the first Invoke reads it.
-                Thread.Sleep(50);
+                // The short pause is repeated until the queued ShowProcessBar has set myIncrease,
+                // so the first Invoke never reads it empty.
+                do
+                    Thread.Sleep(50);
+                while (myIncrease == null);
                 //调用进度类
                 this.Invoke(myIncrease, filenum, allfiles, eachfile);
 
-                fileext = Path.GetExtension(eachfile);
+                fileext = Path.GetExtension(eachfile).ToLower();
                 // filenum counts every entry, including skipped ones, so output numbers keep
                 // matching input positions.
                 outputfilename = txtfilename + filenum.ToString();
@@ -376,7 +379,8 @@ namespace telv4
                 string inputcont = getfile.readtextfile(each);
                 everyoutput = outputpath + "\\" + Path.GetFileNameWithoutExtension(each) + templateoutputext;
 
-                string[] outputpage = Regex.Split(inputcont, "\r\n");
+                // The file's closing line break ends the last number; it starts no empty record.
+                string[] outputpage = Regex.Split(inputcont.TrimEnd('\r', '\n'), "\r\n");
                 //替换模板标题
                 tempinput.Append(templatetitle);
                 //替换参数
@@ -407,13 +411,13 @@ namespace telv4
                             paradecnum[i, 2]++;
                         }
                         
-                        currentpara = string.Format(paradefwords[i, 1], paradecnum[i, 2]);
-                        // The wrap check runs after formatting, so the value is reset to the range
-                        // start only after it has been emitted.
+                        // A value past the range end wraps to the range start before it is
+                        // formatted, so only values inside the range are written.
                         if (paradecnum[i, 2] > paradecnum[i, 3])
                         {
                             paradecnum[i, 2] = paradecnum[i, 1];
                         }
+                        currentpara = string.Format(paradefwords[i, 1], paradecnum[i, 2]);
                         
                         //替换参数
                         everyline = everyline.Replace(paradefwords[i, 0], currentpara);

@@ -25,9 +25,11 @@ namespace telv4
                 {
                     // Encoding.Default is the system ANSI code page, so UTF-8 files without a byte
                     // order mark may read wrongly.
-                    StreamReader SR = new StreamReader(filename, Encoding.Default);
-                    msg = SR.ReadToEnd().ToString();
-                    SR.Close();
+                    // using closes the file also when the read fails.
+                    using (StreamReader SR = new StreamReader(filename, Encoding.Default))
+                    {
+                        msg = SR.ReadToEnd().ToString();
+                    }
                 }
                 catch
                 {

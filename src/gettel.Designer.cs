@@ -167,6 +167,7 @@ namespace telv4
             myFileProcessBar = new FileProcessBar();
             myIncrease = new IncreaseHandle(myFileProcessBar.Increase);
             myFileProcessBar.ShowDialog();
+            myFileProcessBar.Dispose();
             myFileProcessBar = null;
         }
         #endregion

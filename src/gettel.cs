@@ -26,6 +26,9 @@ namespace telv4
             // scan thread is still running.
             thdSub.IsBackground = true;
             thdSub.Start();
+            // One run a dialog: a second click would load the area-code table again and start a
+            // second scan over the same lists.
+            button1.Enabled = false;
             // The timer polls the worker and closes the form once it finishes; nothing else closes
             // the dialog after a run.
             timer1.Enabled = true;
@@ -92,10 +95,11 @@ namespace telv4
             MatchCollection mg;
             //显示进度条
             MethodInvoker showprocessbar = new MethodInvoker(ShowProcessBar);
-            // The progress dialog is shown modally on the UI thread; the short sleep gives it time
-            // to create myIncrease before the first Invoke below uses it.
+            // The progress dialog is shown modally on the UI thread; the worker sleeps until it
+            // has created myIncrease, which the first Invoke below uses.
             BeginInvoke(showprocessbar);
-            Thread.Sleep(50);
+            while (myIncrease == null)
+                Thread.Sleep(50);
             //读取处理文件
             foreach (string file in fileslist)
             {
@@ -302,8 +306,8 @@ namespace telv4
             MatchCollection mg = r.Matches(regarea);
             for (int j = 0; j < mg.Count; j++)
             {
-                // The list check keeps duplicate codes out of the table, but myareadic is never
-                // cleared, so a second click adds codes that are already there and Add throws.
+                // The list check keeps duplicate codes out of the table; myareadic is filled once,
+                // as button1 takes one click.
                 if (!l.Contains(mg[j].Value))
                 {
                     l.Add(mg[j].Value);

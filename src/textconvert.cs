@@ -18,7 +18,7 @@ namespace telv4
                 MatchCollection mc = reg.Matches(oldstring);
                 for (int i = 0; i < mc.Count; i++)
                 {
-                    if ((sbtext == null) || (sbtext.Length == 0))
+                    if (i == 0)
                     {
                         sbtext.Append(mc[i].Groups[grps].Value);
                     }

@@ -36,7 +36,12 @@ namespace telv4.Tests
             }
             File.WriteAllText(folder + "/c.docx", "not a document");
             Program.inputlist = folder + "\\a.docx\r\n" + folder + "\\b.xlsx\r\n" + folder + "\\c.docx";
-            Ui.Run(() => new mainsubcommoncode().mainsubcommoncode_fun2("文件转换"), form => Ui.Click(form, "button1"));
+            Ui.Run(() => new mainsubcommoncode().mainsubcommoncode_fun2("文件转换"), form =>
+            {
+                Ui.Click(form, "button1");
+                // The UI thread stays busy past the worker's first pause.
+                System.Threading.Thread.Sleep(200);
+            });
             string[] outputs = System.Text.RegularExpressions.Regex.Split(Program.inputlist, "\r\n");
             Assert.Equal(new[] { "文件转换1_word2txt.txt", "文件转换2_excel2txt1.txt", "文件转换2_excel2txt2.txt" }, System.Array.ConvertAll(outputs, Path.GetFileName));
             Assert.Equal("姓名\r\n13900000001\r\n\r\n", File.ReadAllText(outputs[0], Encoding.Default));
@@ -48,7 +53,7 @@ namespace telv4.Tests
         public void NumbersBecomeContactsThroughTheShippedTemplate()
         {
             string folder = Ui.NewFolder();
-            Ui.Inputs(folder, "13900000001\r\n13900000002");
+            Ui.Inputs(folder, "13900000001\r\n13900000002\r\n");
             Ui.Run(() => new mainsubcommoncode().mainsubcommoncode_fun2("文件转换"), form =>
             {
                 ((ListBox)Ui.Find(form, "listBox1")).SelectedItem = "通讯录.csv";

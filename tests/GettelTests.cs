@@ -13,7 +13,10 @@ namespace telv4.Tests
             Ui.Run(() => new mainsubcommoncode().mainsubcommoncode_fun2("号码提取"), form =>
             {
                 ((CheckBox)Ui.Find(form, "checkBox2")).Checked = true;
+                // A second click, and a UI thread that is busy past the worker's first pause.
                 Ui.Click(form, "button1");
+                Ui.Click(form, "button1");
+                System.Threading.Thread.Sleep(200);
             });
             var results = Ui.Results();
             Assert.Equal(new[] { "13901001234" }, results["手机.txt"]);
