@@ -28,7 +28,7 @@ namespace telv4
                     // using closes the file also when the read fails.
                     using (StreamReader SR = new StreamReader(filename, Encoding.Default))
                     {
-                        msg = SR.ReadToEnd().ToString();
+                        msg = SR.ReadToEnd();
                     }
                 }
                 catch

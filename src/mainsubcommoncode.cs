@@ -63,7 +63,7 @@ namespace telv4
                         strtxt = getf.readtextfile(strpath);
                         eachtxt = Regex.Split(strtxt, "\r\n", RegexOptions.None);
                         // Distinct keeps the first occurrence of each line in its original order.
-                        outresult = string.Join("\r\n", (eachtxt.Distinct()).ToArray());
+                        outresult = string.Join("\r\n", eachtxt.Distinct().ToArray());
                         break;
                 }
                 // The output keeps the input file name inside the new folder, so two inputs with

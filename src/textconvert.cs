@@ -58,7 +58,7 @@ namespace telv4
                 // A count of 0 replaces every match.
                 if (repcount == 0)
                 {
-                    return reg.Replace(oldstring, replacestring).ToString();
+                    return reg.Replace(oldstring, replacestring);
                 }
                 else
                 {
@@ -66,12 +66,12 @@ namespace telv4
                     // starts at the default end for the chosen direction.
                     if (startat < 0)
                     {
-                        return reg.Replace(oldstring, replacestring, repcount).ToString();
+                        return reg.Replace(oldstring, replacestring, repcount);
                     }
                     else
                     {
                         // With RightToLeft, startat is where the backward scan begins.
-                        return reg.Replace(oldstring, replacestring, repcount, startat).ToString();
+                        return reg.Replace(oldstring, replacestring, repcount, startat);
                     }
                 }
             }
