@@ -76,10 +76,9 @@ namespace telv4
             string outputfilename;
             string fileext = string.Empty;
 
-            MethodInvoker ShowProcessBarCallback = new MethodInvoker(ShowProcessBar);
             // The progress form is queued asynchronously, because ShowDialog would block this
             // worker if it were called with Invoke.
-            this.BeginInvoke(ShowProcessBarCallback);
+            this.BeginInvoke(new MethodInvoker(ShowProcessBar));
             foreach (string eachfile in filelist)
             {
                 filenum++;

@@ -94,10 +94,9 @@ namespace telv4
             Regex reg = new Regex(strreg, RegexOptions.Multiline);  // 建立匹配所有带有电话号码的行
             MatchCollection mg;
             //显示进度条
-            MethodInvoker showprocessbar = new MethodInvoker(ShowProcessBar);
             // The progress dialog is shown modally on the UI thread; the worker sleeps until it
             // has created myIncrease, which the first Invoke below uses.
-            BeginInvoke(showprocessbar);
+            BeginInvoke(new MethodInvoker(ShowProcessBar));
             while (myIncrease == null)
                 Thread.Sleep(50);
             //读取处理文件
@@ -115,10 +114,9 @@ namespace telv4
                         analysis(mg[j].Value);
                     }
                 }
-                IncreaseHandle myIncrease2 = myIncrease;
                 // Invoke blocks until the progress bar has updated, so the reported file count
                 // never runs ahead of the work done.
-                Invoke(myIncrease2, new object[3] { i, filenum, file });
+                Invoke(myIncrease, new object[3] { i, filenum, file });
             }
             inputfile.writetextfile(outfolderpath + "\\手机.txt", Program.outputcodestyle, readfile.removetailreturn(mobilelist.ToString()));
             inputfile.writetextfile(outfolderpath + "\\固话.txt", Program.outputcodestyle, readfile.removetailreturn(tellist.ToString()));
@@ -189,8 +187,6 @@ namespace telv4
                 }
                 else
                 {
-                    string strnum3 = string.Empty;
-                    strnum3=strnum;
                     // Eleven digits starting with 1 are taken as mobile numbers without any length
                     // or area check.
                     if (strnum.Length == 11 && strnum.Substring(0, 1) == "1")
@@ -203,15 +199,15 @@ namespace telv4
                         // A bare local number takes the most recent area code first; only when
                         // there is none, or the length does not fit, is it tried as a number that
                         // already has its area prefix.
-                        if( checktel(strnum3,false) && curarea.Length > 0)
+                        if( checktel(strnum,false) && curarea.Length > 0)
                         {
-                            writetel(curarea + strnum3, zaidianflag);
+                            writetel(curarea + strnum, zaidianflag);
                             checkareaflag = true;
                         }
                         if (!checkareaflag)
                         {
-                            if (checktel(strnum3, true))
-                                writetel(strnum3, zaidianflag);
+                            if (checktel(strnum, true))
+                                writetel(strnum, zaidianflag);
                             else
                                 unknowlist.AppendLine(strnum);
                         }

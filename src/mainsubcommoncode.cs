@@ -96,12 +96,7 @@ namespace telv4
         }
         public void mainsubcommoncode_fun2(string strbutton)
         {
-            StringBuilder strout = new StringBuilder();
-
             Program.msglist = string.Empty;
-            getfile getf = new getfile();
-            string outfilename = string.Empty;
-            string strresult = string.Empty;
             Boolean listflag = true;
             Program.doflag = false;
             Program.outputfilename = string.Empty;
