@@ -237,10 +237,10 @@ namespace telv4
 
             // Every file in this folder is a template. The list shows file names only, and the
             // other handlers rebuild the full path from this folder.
-            String[] templatefolder = Directory.GetFiles(searchfolder);
-            foreach (String eachfolder in templatefolder)
+            String[] templatefiles = Directory.GetFiles(searchfolder);
+            foreach (String eachfile in templatefiles)
             {
-                listBox1.Items.Add(Path.GetFileName(eachfolder));
+                listBox1.Items.Add(Path.GetFileName(eachfile));
             }
         }
 
@@ -320,9 +320,9 @@ namespace telv4
             
             //========================================模板部分=============================================
             //0.取得模板文字
-            string templateoutputcont = Program.appfolder + "\\template\\convertmobile\\" + listBox1.SelectedItem.ToString();
-            string templateoutputext = Path.GetExtension(templateoutputcont);
-            string templatecont = getfile.readtextfile(templateoutputcont);
+            string templatefilename = Program.appfolder + "\\template\\convertmobile\\" + listBox1.SelectedItem.ToString();
+            string templateoutputext = Path.GetExtension(templatefilename);
+            string templatecont = getfile.readtextfile(templatefilename);
 
             //a.get the templatetitle
             textconvert textconvert = new textconvert();
@@ -368,20 +368,20 @@ namespace telv4
             //2.读取原始文件
             //3.替换模板内容
             string[] filelist = Regex.Split(Program.inputlist, "\r\n");
-            StringBuilder tempinput = new StringBuilder();
+            StringBuilder tempoutput = new StringBuilder();
             string everyline = string.Empty;
             foreach (string each in filelist)
             {
-                tempinput = new StringBuilder();
+                tempoutput = new StringBuilder();
                 everyline = string.Empty;
 
                 string inputcont = getfile.readtextfile(each);
                 everyoutput = outputpath + "\\" + Path.GetFileNameWithoutExtension(each) + templateoutputext;
 
                 // The file's closing line break ends the last number; it starts no empty record.
-                string[] outputpage = Regex.Split(inputcont.TrimEnd('\r', '\n'), "\r\n");
+                string[] inputlines = Regex.Split(inputcont.TrimEnd('\r', '\n'), "\r\n");
                 //替换模板标题
-                tempinput.Append(templatetitle);
+                tempoutput.Append(templatetitle);
                 //替换参数
                 for (int i = 0; i < paradefwords.GetLength(0); i++)
                 {
@@ -392,7 +392,7 @@ namespace telv4
                 }
 
                 string currentpara = string.Empty;
-                foreach (string eachline in outputpage)
+                foreach (string eachline in inputlines)
                 {
                     // Every input line is one phone number. It replaces the sample number in a
                     // fresh copy of the body.
@@ -421,13 +421,13 @@ namespace telv4
                         //替换参数
                         everyline = everyline.Replace(paradefwords[i, 0], currentpara);
                     }
-                    tempinput.Append(everyline);
+                    tempoutput.Append(everyline);
                 }
 
                 //替换模板结尾
-                tempinput.Append(thetail);
+                tempoutput.Append(thetail);
 
-                getfile.writetextfile(everyoutput, Program.outputcodestyle, tempinput.ToString());
+                getfile.writetextfile(everyoutput, Program.outputcodestyle, tempoutput.ToString());
                 // The trailing CRLF is stripped once all files are written.
                 Program.outputfilename = Program.outputfilename + everyoutput + "\r\n";
             }

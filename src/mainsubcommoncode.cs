@@ -215,11 +215,10 @@ namespace telv4
         {
             Program.msglist = string.Empty;
             getfile getf = new getfile();
-            string outfilename = string.Empty;
             Boolean listflag = true;
             Program.doflag = false;
             string suffix = getf.creatfilename(strbutton);
-            string outfolder = Program.outputpath + "\\" + suffix;//合并、提取内容写入路径
+            string outfilename = Program.outputpath + "\\" + suffix;//合并、提取内容写入路径
             switch (strbutton)
             {
                 case "合并文件":
@@ -229,24 +228,22 @@ namespace telv4
                     break;
             }
             if (listflag)
-                if (outfolder != string.Empty)
+                if (outfilename != string.Empty)
                 {
-                    // outfolder here is a single file path built by creatfilename, not a
-                    // directory.
-                    getf.writetextfile(outfolder, Program.outputcodestyle, Program.result);
+                    getf.writetextfile(outfilename, Program.outputcodestyle, Program.result);
                     if (Program.msglist == string.Empty)
                     {
-                        MessageBox.Show("文件["+outfolder+"]已经正确写入");
+                        MessageBox.Show("文件["+outfilename+"]已经正确写入");
                         Program.doflag = true;
-                        Program.inputlist = outfolder;
+                        Program.inputlist = outfilename;
                     }
                     else
                     {
                         msglist newform = new msglist();
                         newform.Show();
                         Program.doflag = true;
-                        MessageBox.Show("除出错文件外其它结果已经正确写入["+outfolder+"]");
-                        Program.inputlist = outfolder;
+                        MessageBox.Show("除出错文件外其它结果已经正确写入["+outfilename+"]");
+                        Program.inputlist = outfilename;
                     }
                 }
                 else
