@@ -319,30 +319,30 @@ namespace telv4
             getfolder.createfolder(outputpath);
             
             //========================================模板部分=============================================
-            //0.取得模板文字
+            //取得模板文字
             string templatefilename = Program.appfolder + "\\template\\convertmobile\\" + listBox1.SelectedItem.ToString();
             string templateoutputext = Path.GetExtension(templatefilename);
             string templatecont = getfile.readtextfile(templatefilename);
 
-            //a.get the templatetitle
+            //get the templatetitle
             textconvert textconvert = new textconvert();
             // Singleline lets each tag's content span several lines. Greedy (.*) reaches to the
             // last closing tag.
             string templatetitle = textconvert.getoncestringwithsub(templatecont, @"\[标题\](.*)\[/标题\]", 1, RegexOptions.Singleline);
 
-            //b.get the templatewordlist
+            //get the templatewordlist
             string thelist = textconvert.getoncestringwithsub(templatecont, @"\[正文\](.*)\[/正文\]", 1, RegexOptions.Singleline);
 
-            //c.get the templatetail
+            //get the templatetail
             string thetail = textconvert.getoncestringwithsub(templatecont, @"\[结尾\](.*)\[/结尾\]", 1, RegexOptions.Singleline);
 
-            //d.得到参数定义
+            //得到参数定义
             string paradef = textconvert.getoncestringwithsub(templatecont, @"\[参数定义\](.*)\[/参数定义\]", 1, RegexOptions.Singleline);
 
-            //e.去掉参数中的注释
+            //去掉参数中的注释
             paradef = textconvert.getonestring(paradef, @"\[.*\]", RegexOptions.Singleline);
 
-            //f.读取参数定义中的参数，格式是[参数名=][步长=][初始值=][范围=][重复=] or [参数名=][步长=][初始值=][范围=]
+            //读取参数定义中的参数，格式是[参数名=][步长=][初始值=][范围=][重复=] or [参数名=][步长=][初始值=][范围=]
             string[] findparadef = Regex.Split(paradef, "\r\n");
 
             // Column 0 is the placeholder text and column 1 is the string.Format pattern applied
@@ -365,8 +365,8 @@ namespace telv4
             //========================================模板部分=============================================
 
 
-            //2.读取原始文件
-            //3.替换模板内容
+            //读取原始文件
+            //替换模板内容
             string[] filelist = Regex.Split(Program.inputlist, "\r\n");
             StringBuilder tempoutput = new StringBuilder();
             string everyline = string.Empty;
