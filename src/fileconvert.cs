@@ -118,15 +118,15 @@ namespace telv4
             Microsoft.Office.Interop.Word.Application wordApp = new Microsoft.Office.Interop.Word.ApplicationClass();
             //需要using Microsoft.Office.Interop.Word;
             //读取应用中的word文件
-            Object file = Type.Missing;
+            Object missing = Type.Missing;
             txtfilename = txtfilename + "_word2txt";
 
             try
             {
                 Object filename = wordfilename;
                 Microsoft.Office.Interop.Word.Document doc = wordApp.Documents.Open(ref filename,
-                    ref file, ref file, ref file, ref file, ref file, ref file, ref file, ref file,
-                    ref file, ref file, ref file, ref file, ref file, ref file, ref file);
+                    ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing,
+                    ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing);
 
                 if (File.Exists(txtfilename))
                 {
@@ -135,12 +135,12 @@ namespace telv4
                 //将word文档作另存为Text格式方法如下：  
                 Object filepath = txtfilename + ".txt";
                 Object format = Microsoft.Office.Interop.Word.WdSaveFormat.wdFormatText;
-                doc.SaveAs(ref filepath, ref format, ref file, ref file, ref file, ref file,
-                    ref file, ref file, ref file, ref file, ref file, ref file, ref file,
-                    ref file, ref file, ref file);
+                doc.SaveAs(ref filepath, ref format, ref missing, ref missing, ref missing, ref missing,
+                    ref missing, ref missing, ref missing, ref missing, ref missing, ref missing, ref missing,
+                    ref missing, ref missing, ref missing);
 
                 //关闭原word文档  
-                doc.Close(ref file, ref file, ref file);
+                doc.Close(ref missing, ref missing, ref missing);
 
                 // Program.outputfilename is a CRLF-joined list of produced files. The separator is
                 // added only when the list already has entries.
@@ -162,7 +162,7 @@ namespace telv4
             finally
             {
                 //结束进程  
-                wordApp.Quit(ref file, ref file, ref file);
+                wordApp.Quit(ref missing, ref missing, ref missing);
                 wordApp = null;
             }
         }

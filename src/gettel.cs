@@ -169,12 +169,12 @@ namespace telv4
                     zaidianflag = true;
                 }
                 //匹配连接符的电话号码
-                string[] strnum2 = strnum.Split(lianjiefu.ToCharArray());//分离连接符[........]中的字符
+                string[] strnumparts = strnum.Split(lianjiefu.ToCharArray());//分离连接符[........]中的字符
                 string strarea, strtel;
-                if (strnum2.Length > 1)
+                if (strnumparts.Length > 1)
                 {
-                    strarea = strnum2[0];
-                    strtel = strnum2[1];
+                    strarea = strnumparts[0];
+                    strtel = strnumparts[1];
                     if (inarea(strarea) && checktel(strtel, false))
                     {
                         curarea = strarea;
